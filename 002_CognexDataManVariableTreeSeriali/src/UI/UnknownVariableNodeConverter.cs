@@ -27,8 +27,8 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            // Writes nothing, not even null. This is only safe where the caller writes no property
-            // name first.
+            // Writes nothing, not even null; the group converter writes no key for such a
+            // variable.
             return;
         }
     }

@@ -45,8 +45,12 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             }
             foreach (var node in v.ChildNodes.OfType<IVariable>())
             {
-                // Variables are keyed by ViewPath, groups by Name. An unknown variable still gets
-                // its key written here, while its converter writes no value.
+                // Variables are keyed by ViewPath, groups by Name. A variable that only the
+                // unknown variable converter accepts is not shown in the UI and gets no key.
+                if (serializer.Converters.FirstOrDefault(c => c.CanConvert(node.GetType())) is UnknownVariableNodeConverter)
+                {
+                    continue;
+                }
                 writer.WritePropertyName(node.ViewPath, true);
                 serializer.Serialize(writer, node);
             }

@@ -1,0 +1,8 @@
+namespace Cognex.DataMan.VariableTree.Interfaces
+{
+    using System;
+
+    public interface IBooleanVariable : IVariable<Boolean>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Cognex.DataMan.VariableTree.Interfaces
+{
+    public interface ICustomThresholdsVariable : IVariable<string>
+    {
+    }
+}

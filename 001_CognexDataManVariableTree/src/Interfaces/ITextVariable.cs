@@ -1,0 +1,9 @@
+namespace Cognex.DataMan.VariableTree.Interfaces
+{
+    using System;
+
+    public interface ITextVariable : IVariable<String>
+    {
+        Int32 Length { get; }
+    }
+}
