@@ -41,9 +41,7 @@ namespace Cognex.DataMan.VariableTree
 
                 // The root group gets an empty name and no parent, which leaves its ViewPath
                 // unset.
-                VariableTreeGroupNode rootVariableGroup = ParseVariableTreeJsonObject(parsedJson, String.Empty, null);
-
-                return rootVariableGroup;
+                return ParseVariableTreeJsonObject(parsedJson, String.Empty, null);
             }
         }
 
@@ -206,8 +204,7 @@ namespace Cognex.DataMan.VariableTree
                 {
                     // The parent is passed here so the child's ViewPath is built from it, and
                     // AppendSubTree sets the parent again.
-                    VariableTreeGroupNode variableTreeGroup1 = ParseVariableTreeJsonObject((JObject)value, property.Name, variableTreeGroup);
-                    variableTreeGroup.AppendSubTree(variableTreeGroup1);
+                    variableTreeGroup.AppendSubTree(ParseVariableTreeJsonObject((JObject)value, property.Name, variableTreeGroup));
                 }
             }
 

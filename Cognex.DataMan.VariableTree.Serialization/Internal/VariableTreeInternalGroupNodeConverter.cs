@@ -61,11 +61,11 @@ namespace Cognex.DataMan.VariableTree.Serialization.Internal
 
         private bool HasChildren(IVariableGroup group)
         {
-            var variables = group.ChildNodes;
+            var childNodes = group.ChildNodes;
             var groups = group.ChildNodes.OfType<IVariableGroup>();
             // Any child counts, group or variable, so a group holding only empty groups still
             // returns true. Those empty groups are then skipped at output time.
-            return variables.Any() || groups.Any(gr => HasChildren(gr));
+            return childNodes.Any() || groups.Any(gr => HasChildren(gr));
         }
     }
 }

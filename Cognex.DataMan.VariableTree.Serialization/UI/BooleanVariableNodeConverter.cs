@@ -31,7 +31,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             writer.WriteStartObject();
             WriteGeneralVariableProperties(writer, VariableDisplayType.Checkbox, node.Name, node.Default, node.GetVariableEnabledStates(), node.GetVariableVisibleStates(), node.GetVariableValues());
             writer.WriteEndObject();
-            return;
         }
     }
 }

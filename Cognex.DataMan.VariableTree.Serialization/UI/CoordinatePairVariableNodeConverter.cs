@@ -33,7 +33,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             var validatorParameters = new Dictionary<string, object> { { "minX1", node.MinX1 }, { "minY1", node.MinY1 }, { "maxX1", node.MaxX1 }, { "maxY1", node.MaxY1 }, { "minX2", node.MinX2 }, { "minY2", node.MinY2 }, { "maxX2", node.MaxX2 }, { "maxY2", node.MaxY2 } };
             WriteValidators(writer, VariableValidatorType.CoordinatePairRange, validatorParameters);
             writer.WriteEndObject();
-            return;
         }
     }
 }

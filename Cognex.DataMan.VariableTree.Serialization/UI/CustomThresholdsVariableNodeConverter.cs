@@ -32,7 +32,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             writer.WriteStartObject();
             WriteGeneralVariableProperties(writer, VariableDisplayType.PcmThresholdsEditor, node.Name, node.Default, node.GetVariableEnabledStates(), node.GetVariableVisibleStates(), node.GetVariableValues());
             writer.WriteEndObject();
-            return;
         }
     }
 }

@@ -37,7 +37,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             }
             writer.WriteEndObject();
             writer.WriteEndObject();
-            return;
         }
     }
 }

@@ -41,7 +41,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             writer.WritePropertyName("decimals");
             writer.WriteValue(node.Decimals);
             writer.WriteEndObject();
-            return;
         }
     }
 }

@@ -38,7 +38,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             writer.WritePropertyName("step");
             writer.WriteValue(node.Step);
             writer.WriteEndObject();
-            return;
         }
     }
 }

@@ -38,7 +38,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             var validatorParameters = new Dictionary<string, object> { { "maxLength", node.Length } };
             WriteValidators(writer, VariableValidatorType.TextLength, validatorParameters);
             writer.WriteEndObject();
-            return;
         }
     }
 }

@@ -29,7 +29,6 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
         {
             // Writes nothing, not even null; the group converter writes no key for such a
             // variable.
-            return;
         }
     }
 }

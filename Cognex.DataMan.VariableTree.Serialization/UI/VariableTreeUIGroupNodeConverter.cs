@@ -31,19 +31,19 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
         /// </summary>
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            IVariableGroup v = value as IVariableGroup;
+            IVariableGroup group = value as IVariableGroup;
             writer.WriteStartObject();
-            foreach (var node in v.ChildNodes.OfType<IVariableGroup>())
+            foreach (var node in group.ChildNodes.OfType<IVariableGroup>())
             {
                 // Groups without any variable anywhere below them are skipped, so empty branches
                 // do not appear in the UI.
-                if (SubParamterTreeContainsLeafs(node))
+                if (SubParameterTreeContainsLeafs(node))
                 {
                     writer.WritePropertyName(node.Name, true);
                     serializer.Serialize(writer, node);
                 }
             }
-            foreach (var node in v.ChildNodes.OfType<IVariable>())
+            foreach (var node in group.ChildNodes.OfType<IVariable>())
             {
                 // Variables are keyed by ViewPath, groups by Name. A variable that only the
                 // unknown variable converter accepts is not shown in the UI and gets no key.
@@ -57,12 +57,12 @@ namespace Cognex.DataMan.VariableTree.Serialization.UI
             writer.WriteEndObject();
         }
 
-        private bool SubParamterTreeContainsLeafs(IVariableGroup group)
+        private bool SubParameterTreeContainsLeafs(IVariableGroup group)
         {
             var variables = group.ChildNodes.OfType<IVariable>();
             var groups = group.ChildNodes.OfType<IVariableGroup>();
             // Recurses through every nested group and stops at the first variable it finds.
-            return variables.Any() || groups.Any(gr => SubParamterTreeContainsLeafs(gr));
+            return variables.Any() || groups.Any(gr => SubParameterTreeContainsLeafs(gr));
         }
     }
 }
